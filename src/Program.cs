@@ -35,9 +35,9 @@ namespace BelvaTro
                     // directory and PATH, so the launcher must run beside the exporters. A missing
                     // file throws instead of returning null, so the else branch covers only a null
                     // result.
-                    Process usageMinerProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(usageInfo);
 
-                    if (usageMinerProcess != null)
+                    if (exporterProcess != null)
                     {
                         LoggingHelper.LogMessage(LogResource.EdiSystemStarted);
                     }
@@ -54,9 +54,9 @@ namespace BelvaTro
                         Arguments = args[0],
                         FileName = "AS400Exporter.exe"
                     };
-                    Process usageMinerProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(usageInfo);
 
-                    if (usageMinerProcess != null)
+                    if (exporterProcess != null)
                     {
                         LoggingHelper.LogMessage(LogResource.AS400SystemStarted);
                     }
@@ -79,9 +79,9 @@ namespace BelvaTro
                         Arguments = args[0] + " " + args[1],
                         FileName = "JdeExporter.exe"
                     };
-                    Process usageMinerProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(usageInfo);
 
-                    if (usageMinerProcess != null)
+                    if (exporterProcess != null)
                     {
                         LoggingHelper.LogMessage(LogResource.JdeSystemStarted);
                     }
