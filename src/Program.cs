@@ -26,7 +26,7 @@ namespace BelvaTro
                 if (args[0].ToUpper() == "START-EDI-WATCHER")
                 {
                     LoggingHelper.LogMessage(LogResource.EdiArgumentsPassed, args[0]);
-                    ProcessStartInfo usageInfo = new ProcessStartInfo()
+                    ProcessStartInfo startInfo = new ProcessStartInfo()
                     {
                         Arguments = args[0],
                         FileName = "EdiExporter.exe"
@@ -35,7 +35,7 @@ namespace BelvaTro
                     // directory and PATH, so the launcher must run beside the exporters. A missing
                     // file throws instead of returning null, so the else branch covers only a null
                     // result.
-                    Process exporterProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(startInfo);
 
                     if (exporterProcess != null)
                     {
@@ -49,12 +49,12 @@ namespace BelvaTro
                 else if (args[0].ToUpper() == "START-AS400EXPORTER")
                 {
                     LoggingHelper.LogMessage(LogResource.AS400ArgumentsPassed, args[0]);
-                    ProcessStartInfo usageInfo = new ProcessStartInfo()
+                    ProcessStartInfo startInfo = new ProcessStartInfo()
                     {
                         Arguments = args[0],
                         FileName = "AS400Exporter.exe"
                     };
-                    Process exporterProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(startInfo);
 
                     if (exporterProcess != null)
                     {
@@ -74,12 +74,12 @@ namespace BelvaTro
                 if (jdeCommands.Contains(args[0].ToUpper()) && jdeSystems.Contains(args[1].ToUpper()))
                 {
                     LoggingHelper.LogMessage(LogResource.JdeArgumentsPassed, args[0], args[1]);
-                    ProcessStartInfo usageInfo = new ProcessStartInfo()
+                    ProcessStartInfo startInfo = new ProcessStartInfo()
                     {
                         Arguments = args[0] + " " + args[1],
                         FileName = "JdeExporter.exe"
                     };
-                    Process exporterProcess = Process.Start(usageInfo);
+                    Process exporterProcess = Process.Start(startInfo);
 
                     if (exporterProcess != null)
                     {
